@@ -1,0 +1,148 @@
+using UnityEngine;
+
+/// <summary>
+/// Intro screen: places hint texts and sound toggle, counts down WaitSec seconds, then loads the
+/// level's scene.
+/// </summary>
+public class SceneNActiveX : MonoBehaviour
+{
+	public GUIText TxtTalk1;
+	public GUIText TxtTalk2;
+	public GUIText TxtTalk3;
+	public GUIText TxtLevel;
+	private int SceneNX;
+	private string Talk1;
+	private string Talk2;
+	private int WaitSec;
+	private bool Blb_Go;
+	private GameObject oGame;
+
+public void Start()
+{
+	oGame = GameObject.Find("TSoundOn");
+	// Pins the "TSoundOn" toggle to the bottom right corner by setting its inset x to screen width
+	// minus its own width.
+	var Tx1 = Screen.width - oGame.guiTexture.pixelInset.width;
+	var rect = oGame.guiTexture.pixelInset;
+	rect.x = Tx1;
+	oGame.guiTexture.pixelInset = rect;
+
+	var Ty1 = 0;
+	var rect2 = oGame.guiTexture.pixelInset;
+	rect2.y = Ty1;
+	oGame.guiTexture.pixelInset = rect2;
+	
+	WaitSec = PlayerPrefs.GetInt("WaitSec");
+	// Undoes the doubled time scale set by Reload, so the countdown runs in real seconds.
+	Time.timeScale = 1;
+    // ShowTime first fires after 1 s and then each second; with WaitSec 5 it shows 4,3,2,1 and
+    // loads on the fifth tick.
+    InvokeRepeating("ShowTime", 1 , 1);
+	SceneNX = PlayerPrefs.GetInt("SceneNX");
+	
+	
+    // Zeroing the transform position makes pixelOffset the only placement, so offsets are absolute
+    // screen pixels.
+    var xPosX = 0;
+    var posA = TxtTalk1.transform.position;
+    posA.x = xPosX;
+    TxtTalk1.transform.position = posA;
+    
+    var xPosY = 0;
+    var posB = TxtTalk1.transform.position;
+    posB.y = xPosY;
+    TxtTalk1.transform.position = posB;
+    
+    var xX = Screen.width / 2;
+    var rectA = TxtTalk1.pixelOffset;
+    rectA.x = xX;
+    TxtTalk1.pixelOffset = rectA;
+    
+    var xY = Screen.height / 2;
+    var rectB = TxtTalk1.pixelOffset;
+    rectB.y = xY;
+    TxtTalk1.pixelOffset = rectB;
+    
+    var xPosX2 = 0;
+    var posA2 = TxtTalk2.transform.position;
+    posA2.x = xPosX2;
+    TxtTalk2.transform.position = posA2;
+    
+    var xPosY2 = 0;
+    var posB2 = TxtTalk2.transform.position;
+    posB2.y = xPosY2;
+    TxtTalk2.transform.position = posB2;
+    
+    var xX2 = Screen.width / 2;
+    var rectB2 = TxtTalk2.pixelOffset;
+    rectB2.x = xX2;
+    TxtTalk2.pixelOffset = rectB2;
+    
+    // Second hint line sits 30 pixels below the first, both centred at half screen width.
+    var xY2 = Screen.height / 2 - 30;
+    var rectC2 = TxtTalk2.pixelOffset;
+    rectC2.y = xY2;
+    TxtTalk2.pixelOffset = rectC2;
+
+	TxtTalk1.text = PlayerPrefs.GetString("Talk1");
+	TxtTalk2.text = PlayerPrefs.GetString("Talk2");
+	// Pads single digits: 7 shows "LEVEL 07", 12 shows "LEVEL 12".
+	if (SceneNX<=9) { TxtLevel.text = "LEVEL 0" + SceneNX + ""; }
+	else { TxtLevel.text = "LEVEL " + SceneNX + ""; }
+	
+	// Countdown is gated on this flag so ShowTime stays idle until Start has filled the texts.
+	Blb_Go = true;
+}
+
+public void ShowTime()
+{
+	if (Blb_Go)
+	{
+		// WaitSec of 0 or less never reaches the load, so the screen waits forever.
+		if (WaitSec>0)
+		{
+			WaitSec = WaitSec - 1;
+			TxtTalk3.text = "start in " + WaitSec + " sec.";
+			if (WaitSec==0)
+			{
+				TxtTalk3.text = "";
+				LoadSceneForLevel(SceneNX);
+			}
+		}
+	}
+}
+
+public void LoadSceneForLevel(int ScnNo)
+{
+	// Cleared first so further ticks cannot load the scene a second time.
+	Blb_Go = false;
+	// Same level to scene mapping as Reload: level N loads scene N+1.
+	if (ScnNo==1) { GameObject.Find("TLoading").SendMessage("LoadingGame", "Scene02"); }
+	if (ScnNo==2) { GameObject.Find("TLoading").SendMessage("LoadingGame", "Scene03"); }
+	if (ScnNo==3) { GameObject.Find("TLoading").SendMessage("LoadingGame", "Scene04"); }
+	if (ScnNo==4) { GameObject.Find("TLoading").SendMessage("LoadingGame", "Scene05"); }
+	if (ScnNo==5) { GameObject.Find("TLoading").SendMessage("LoadingGame", "Scene06"); }
+	if (ScnNo==6) { GameObject.Find("TLoading").SendMessage("LoadingGame", "Scene07"); }
+	if (ScnNo==7) { GameObject.Find("TLoading").SendMessage("LoadingGame", "Scene08"); }
+	if (ScnNo==8) { GameObject.Find("TLoading").SendMessage("LoadingGame", "Scene09"); }
+	if (ScnNo==9) { GameObject.Find("TLoading").SendMessage("LoadingGame", "Scene10"); }		
+	if (ScnNo==10) { GameObject.Find("TLoading").SendMessage("LoadingGame", "Scene11"); }
+	if (ScnNo==11) { GameObject.Find("TLoading").SendMessage("LoadingGame", "Scene12"); }
+	if (ScnNo==12) { GameObject.Find("TLoading").SendMessage("LoadingGame", "Scene13"); }
+	if (ScnNo==13) { GameObject.Find("TLoading").SendMessage("LoadingGame", "Scene14"); }
+	if (ScnNo==14) { GameObject.Find("TLoading").SendMessage("LoadingGame", "Scene15"); }
+	if (ScnNo==15) { GameObject.Find("TLoading").SendMessage("LoadingGame", "Scene16"); }
+	if (ScnNo==16) { GameObject.Find("TLoading").SendMessage("LoadingGame", "Scene17"); }
+	if (ScnNo==17) { GameObject.Find("TLoading").SendMessage("LoadingGame", "Scene18"); }
+	if (ScnNo==18) { GameObject.Find("TLoading").SendMessage("LoadingGame", "Scene19"); }
+	if (ScnNo==19) { GameObject.Find("TLoading").SendMessage("LoadingGame", "Scene20"); }		
+	if (ScnNo==20) { GameObject.Find("TLoading").SendMessage("LoadingGame", "Scene21"); }
+	if (ScnNo==21) { GameObject.Find("TLoading").SendMessage("LoadingGame", "Scene22"); }
+	if (ScnNo==22) { GameObject.Find("TLoading").SendMessage("LoadingGame", "Scene23"); }
+	if (ScnNo==23) { GameObject.Find("TLoading").SendMessage("LoadingGame", "Scene24"); }
+	if (ScnNo==24) { GameObject.Find("TLoading").SendMessage("LoadingGame", "Scene25"); }
+
+		
+}
+
+}
