@@ -84,6 +84,11 @@ public static class Scenes
 		var cam = new GameObject("Main Camera");
 		cam.transform.position = new Vector3(0, 0, -10);
 		cam.AddComponent<Camera>();
+		var fade = Pic("Fade", Screen.width, Screen.height);
+		fade.enabled = false;
+		fade.color = new Color(0, 0, 0, 0);
+		cam.AddComponent<FadeScreen>().FadeTexture = fade;
+		cam.AddComponent<SpawnExplosion>().Explosion = Sound("Explosion", 3);
 		return cam;
 	}
 
@@ -208,6 +213,7 @@ public static class Scenes
 		start.OFinalCountSnd = Sound("FinalCount");
 		cam.AddComponent<ZoomCam>();
 		cam.AddComponent<RotateCam>().CamPivot = pivot;
+		cam.AddComponent<RopeCutter>();
 
 		var star = Pic("ScStar", 100, 30).gameObject.AddComponent<StarRating>();
 		star.StarTexture0 = Tex("Star0");

@@ -43,7 +43,7 @@ public class ContiZZ : MonoBehaviour
 		yield return new WaitForSeconds (0.01f);
 		Instantiate (osound, transform.position, transform.rotation);
 		guiTexture.color = VarColor;
-		GameObject.Find ("Main Camera").SendMessage ("LoadScnX", SceneNX);
+		GameObject.Find ("Main Camera").SendMessage ("LoadSceneForLevel", SceneNX);
 	}
 	
 	public virtual void Main ()

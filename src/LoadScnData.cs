@@ -123,8 +123,8 @@ public class LoadScnData : MonoBehaviour {
 			if (ScoreMax>0){
 				GameObject.Find("St12").SendMessage("ActivateS",StarNMax);
 				
-				GameObject.Find("StAA").SendMessage("ActivateS",Mathf.Round(StarsAll/12f));
-				GameObject.Find("StAAL").SendMessage("ActivateS",Mathf.Round(StarsAll/12f));
+				GameObject.Find("StAA").SendMessage("ActivateS",Mathf.RoundToInt(StarsAll/12f));
+				GameObject.Find("StAAL").SendMessage("ActivateS",Mathf.RoundToInt(StarsAll/12f));
 				
 				
 				yield return new WaitForSeconds (1);
@@ -269,8 +269,8 @@ public class LoadScnData : MonoBehaviour {
 			if (ScoreMax>0){
 				GameObject.Find("St12").SendMessage("ActivateS",StarNMax);
 				
-				GameObject.Find("StAA").SendMessage("ActivateS",Mathf.Round(StarsAll/12f));
-				GameObject.Find("StAAL").SendMessage("ActivateS",Mathf.Round(StarsAll/12f));
+				GameObject.Find("StAA").SendMessage("ActivateS",Mathf.RoundToInt(StarsAll/12f));
+				GameObject.Find("StAAL").SendMessage("ActivateS",Mathf.RoundToInt(StarsAll/12f));
 				
 				
 				yield return new WaitForSeconds (1);

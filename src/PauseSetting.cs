@@ -7,7 +7,7 @@ public class PauseSetting : MonoBehaviour {
  
  
 
- public void Updatef () {
+ public void Update () {
   if ( Input.GetKeyDown("escape") && !isPaused ){
    print ("Paused");
    // Zero halts physics and animation, but OnGUI still runs, so the buttons keep responding.
