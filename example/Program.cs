@@ -6,22 +6,22 @@ using System.Globalization;
 using System.Linq;
 using UnityEngine;
 
-public class Host
+public static class Host
 {
 	public static void Main(string[] args)
 	{
 		CultureInfo.DefaultThreadCurrentCulture = CultureInfo.InvariantCulture;
 		CultureInfo.CurrentCulture = CultureInfo.InvariantCulture;
-		var host = new Host(args.Length > 0 ? args[0] : "Scene01");
+		Start(args.Length > 0 ? args[0] : "Scene01");
 		string line;
 		while ((line = Console.ReadLine()) != null)
 		{
 			Console.WriteLine("> " + line);
-			host.Execute(line);
+			Execute(line);
 		}
 	}
 
-	public Host(string scene)
+	public static void Start(string scene)
 	{
 		Scenes.Register();
 		Engine.Load(scene);
@@ -30,7 +30,7 @@ public class Host
 
 	static Vector2 Centre => new Vector2(Screen.width / 2f, Screen.height / 2f);
 
-	public void Execute(string line)
+	public static void Execute(string line)
 	{
 		var words = line.Trim().Split(' ', 2, StringSplitOptions.RemoveEmptyEntries);
 		if (words.Length == 0) return;
@@ -101,7 +101,7 @@ public class Host
 	{
 		int steps = Math.Max(1, (int)Math.Abs(d / 10));
 		var step = new Vector2(d / steps / fingers, 0);
-		var spread = fingers == 1 ? new Vector2(0, 0) : new Vector2(50, 0);
+		var spread = fingers == 1 ? new Vector2(0, 0) : new Vector2(50 + Math.Max(0, -d) / 2, 0);
 		Vector2 one = Centre - spread, two = Centre + spread;
 		Touch[] Both(TouchPhase phase, Vector2 delta) => fingers == 1
 			? new[] { Finger(phase, one + delta, delta) }
