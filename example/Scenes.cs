@@ -22,7 +22,7 @@ public static class Scenes
 		Engine.Register("SceneAA", Complete);
 	}
 
-	static Texture2D Tex(string name) => new Texture2D(64, 64) { name = name };
+	static Texture2D Tex(string name) => new Texture2D { name = name };
 
 	/// <summary>A GUI picture named name with size w×h, at x, y.</summary>
 	static GUITexture Pic(string name, float w, float h, float x = 0, float y = 0)

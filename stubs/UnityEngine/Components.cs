@@ -6,12 +6,7 @@ using System.Linq;
 
 namespace UnityEngine
 {
-	public class Texture2D : Object
-	{
-		public int width, height;
-		public Texture2D(int width, int height) { this.width = width; this.height = height; }
-	}
-
+	public class Texture2D : Object { }
 	public class AudioClip : Object { }
 	public class GUISkin : Object { }
 
@@ -75,12 +70,11 @@ namespace UnityEngine
 	public class AudioSource : Behaviour
 	{
 		public AudioClip clip;
-		public bool isPlaying;
 		float vol = 1;
 		public float volume { get => vol; set => vol = Mathf.Clamp(value, 0, 1); }
 
-		public void Play() { isPlaying = true; Engine.Output("[sound] play " + clip?.name); }
-		public void Pause() { isPlaying = false; Engine.Output("[sound] pause " + clip?.name); }
+		public void Play() => Engine.Output("[sound] play " + clip?.name);
+		public void Pause() => Engine.Output("[sound] pause " + clip?.name);
 		public void PlayOneShot(AudioClip oneShot) => Engine.Output("[sound] " + oneShot?.name);
 	}
 
@@ -150,8 +144,6 @@ namespace UnityEngine
 	public struct RaycastHit
 	{
 		public Collider collider;
-		public float distance;
-		public Transform transform => collider.transform;
 	}
 
 	public static class Physics
@@ -172,7 +164,7 @@ namespace UnityEngine
 				float along = Vector3.Dot(toCentre, ray.direction);
 				if (along < 0 || (toCentre - ray.direction * along).magnitude > c.radius || along >= best) continue;
 				best = along;
-				hit = new RaycastHit { collider = c, distance = along };
+				hit = new RaycastHit { collider = c };
 			}
 			return hit.collider != null;
 		}

@@ -155,11 +155,9 @@ namespace UnityEngine
 		public Rigidbody rigidbody => go.GetComponent<Rigidbody>();
 		public AudioSource audio => go.GetComponent<AudioSource>();
 		public Camera camera => go.GetComponent<Camera>();
-		public new string name { get => go.name; set => go.name = value; }
-		public string tag => go.tag;
+		public new string name => go.name;
 		public bool active { get => go.active; set => go.active = value; }
 		public Component GetComponent(string type) => go.GetComponent(type);
-		public T GetComponent<T>() where T : Component => go.GetComponent<T>();
 		public void SendMessage(string methodName, object value) => go.SendMessage(methodName, value);
 
 		static readonly HashSet<Type> EngineBases = new HashSet<Type> { typeof(Object), typeof(Component), typeof(MonoBehaviour), typeof(Transform) };

@@ -216,7 +216,7 @@ namespace UnityEngine
 		public static void SetString(string key, string value) => values[key] = value;
 	}
 
-	public enum TouchPhase { Began, Moved, Stationary, Ended, Canceled }
+	public enum TouchPhase { Began, Moved, Ended }
 
 	public struct Touch
 	{
@@ -238,7 +238,7 @@ namespace UnityEngine
 		public static bool GetKeyDown(string name) => key == name;
 	}
 
-	public enum ScreenOrientation { Unknown, Portrait, PortraitUpsideDown, LandscapeLeft, LandscapeRight }
+	public enum ScreenOrientation { Portrait, LandscapeRight }
 
 	public static class Screen
 	{
