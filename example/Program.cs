@@ -103,18 +103,17 @@ public static class Host
 		var step = new Vector2(d / steps / fingers, 0);
 		var spread = fingers == 1 ? new Vector2(0, 0) : new Vector2(50 + Math.Max(0, -d) / 2, 0);
 		Vector2 one = Centre - spread, two = Centre + spread;
-		Touch[] Both(TouchPhase phase, Vector2 delta) => fingers == 1
-			? new[] { Finger(phase, one + delta, delta) }
-			: new[] { Finger(phase, one - delta, new Vector2(0, 0) - delta), Finger(phase, two + delta, delta, 1) };
-		Touch(Both(TouchPhase.Began, new Vector2(0, 0)));
+		Touch[] Fingers(TouchPhase phase, Vector2 delta) => fingers == 1
+			? new[] { Finger(phase, one, delta) }
+			: new[] { Finger(phase, one, new Vector2(0, 0) - delta), Finger(phase, two, delta, 1) };
+		Touch(Fingers(TouchPhase.Began, default));
 		for (int i = 0; i < steps; i++)
 		{
-			if (fingers == 1) one = one + step; else { one = one - step; two = two + step; }
-			Touch(fingers == 1 ? new[] { Finger(TouchPhase.Moved, one, step) }
-				: new[] { Finger(TouchPhase.Moved, one, new Vector2(0, 0) - step), Finger(TouchPhase.Moved, two, step, 1) });
+			one = fingers == 1 ? one + step : one - step;
+			two = two + step;
+			Touch(Fingers(TouchPhase.Moved, step));
 		}
-		Touch(fingers == 1 ? new[] { Finger(TouchPhase.Ended, one, default) }
-			: new[] { Finger(TouchPhase.Ended, one, default), Finger(TouchPhase.Ended, two, default, 1) });
+		Touch(Fingers(TouchPhase.Ended, default));
 	}
 
 	static void Show()

@@ -14,10 +14,10 @@ namespace UnityEngine
 
 		public static implicit operator bool(Object o) => o is not null && !o.destroyed;
 
-		/// <summary>Clones a GameObject (or a component's GameObject) with its children and its components' field values.</summary>
+		/// <summary>Clones a GameObject with its children and its components' field values.</summary>
 		public static Object Instantiate(Object original, Vector3 position, Quaternion rotation)
 		{
-			var source = original as GameObject ?? ((Component)original).gameObject;
+			var source = (GameObject)original;
 			var map = new Dictionary<object, object>();
 			var copy = source.Clone(null, map);
 			foreach (var pair in map)
@@ -27,7 +27,7 @@ namespace UnityEngine
 			copy.active = true;
 			copy.transform.position = position;
 			copy.transform.rotation = rotation;
-			return original is GameObject ? copy : (Object)map[original];
+			return copy;
 		}
 
 		public static void Destroy(Object obj) => Destroy(obj, 0);
@@ -47,17 +47,13 @@ namespace UnityEngine
 		internal readonly List<Component> components = new List<Component>();
 		public string tag { get; set; } = "Untagged";
 
-		public GameObject(string name)
-		{
-			this.name = name;
-			components.Add(new Transform { go = this });
-			Engine.objects.Add(this);
-		}
+		public GameObject(string name) : this(name, true) { }
 
-		GameObject(string name, bool register)
+		GameObject(string name, bool withTransform)
 		{
 			this.name = name;
-			if (register) Engine.objects.Add(this);
+			if (withTransform) components.Add(new Transform { go = this });
+			Engine.objects.Add(this);
 		}
 
 		/// <summary>Its own flag; the object is live only while its parents are too.</summary>
@@ -119,7 +115,7 @@ namespace UnityEngine
 
 		internal GameObject Clone(Transform parent, Dictionary<object, object> map)
 		{
-			var copy = new GameObject(name, true) { self = self, tag = tag };
+			var copy = new GameObject(name, false) { self = self, tag = tag };
 			map[this] = copy;
 			foreach (var c in components)
 			{
