@@ -138,6 +138,7 @@ namespace UnityEngine
 			foreach (var c in components) c.destroyed = true;
 			foreach (var child in transform.children.ToArray()) child.gameObject.Kill();
 			transform.parent?.children.Remove(transform);
+			Engine.objects.Remove(this);
 		}
 	}
 
@@ -155,6 +156,12 @@ namespace UnityEngine
 		public bool active { get => go.active; set => go.active = value; }
 		public Component GetComponent(string type) => go.GetComponent(type);
 		public void SendMessage(string methodName, object value) => go.SendMessage(methodName, value);
+
+		internal override void Kill()
+		{
+			base.Kill();
+			go.components.Remove(this);
+		}
 
 		static readonly HashSet<Type> EngineBases = new HashSet<Type> { typeof(Object), typeof(Component), typeof(MonoBehaviour), typeof(Transform) };
 

@@ -55,7 +55,6 @@ namespace UnityEngine
 		static void Clear()
 		{
 			foreach (var o in objects.ToArray()) o.Kill();
-			objects.Clear();
 			invokes.Clear();
 			coroutines.Clear();
 			doomed.Clear();
@@ -98,7 +97,7 @@ namespace UnityEngine
 			for (fixedTime += Time.deltaTime; fixedTime >= FixedStep - 1e-6f; fixedTime -= FixedStep)
 			{
 				foreach (var mb in Behaviours().ToList()) Call(mb, "FixedUpdate");
-				foreach (var body in objects.Where(o => o.Live).Select(o => o.GetComponent<Rigidbody>()).Where(b => b).ToList()) body.Step(FixedStep);
+				foreach (var body in Objects.Select(o => o.GetComponent<Rigidbody>()).Where(b => b).ToList()) body.Step(FixedStep);
 			}
 			foreach (var mb in Behaviours().ToList()) Call(mb, "Update");
 			foreach (var inv in invokes.ToList())
@@ -122,10 +121,7 @@ namespace UnityEngine
 			foreach (var d in doomed.Where(d => d.at <= gameTime + 1e-5f).ToList())
 			{
 				doomed.Remove(d);
-				if (!d.obj) continue;
-				d.obj.Kill();
-				if (d.obj is GameObject g) objects.Remove(g);
-				else ((Component)d.obj).go.components.Remove((Component)d.obj);
+				if (d.obj) d.obj.Kill();
 			}
 			Input.current = Touches = new Touch[0];
 			Input.key = KeyDown = null;
