@@ -48,8 +48,8 @@ public static class Host
 					Touch(Finger(TouchPhase.Ended, s + step, default));
 				}
 				break;
-			case "drag": Move(float.Parse(arg), 1); break;
-			case "pinch": Move(float.Parse(arg), 2); break;
+			case "drag": if (float.TryParse(arg, out var dx)) Move(dx, 1); else goto default; break;
+			case "pinch": if (float.TryParse(arg, out var d)) Move(d, 2); else goto default; break;
 			case "click": if (Named(arg) is GameObject g) { Engine.MouseDown(g); Engine.Frame(); } break;
 			case "button":
 				var b = Engine.Buttons.FirstOrDefault(x => x.label == arg);
@@ -61,7 +61,7 @@ public static class Host
 				var names = arg.Split(' ');
 				if (names.Length == 2 && Named(names[0]) is GameObject a && Named(names[1]) is GameObject c) { Engine.Collide(a, c); Engine.Frame(); }
 				break;
-			case "wait": Engine.Run(float.Parse(arg)); break;
+			case "wait": if (float.TryParse(arg, out var seconds)) Engine.Run(seconds); else goto default; break;
 			case "show": Show(); break;
 			case "prefs": foreach (var kv in Engine.Prefs.OrderBy(kv => kv.Key)) Console.WriteLine($"{kv.Key} = {kv.Value}"); break;
 			case "load": Engine.Load(arg); Engine.Frame(); break;

@@ -37,6 +37,7 @@ public class PauseSetting : MonoBehaviour {
     if( GUI.Button( new Rect( Screen.width/2, 480, 140, 70 ), "Back to Scenes","button" )) {
      print ("Back to Scenes");
      Application.LoadLevel("Scene01");
+     Time.timeScale = 1;
     }
     if( GUI.Button( new Rect( Screen.width/2, 560, 140, 70 ), "Restart","button" )) {
      print ("Restart");

@@ -279,6 +279,8 @@ public class JobTests : Play
 		Assert.Equal(2, Time.timeScale);
 		Do("key escape", "button Back to Scenes");
 		Assert.Equal("Scene01", Engine.SceneName);
+		Do("wait 2", "tap S01", "wait 1.5");
+		Assert.Equal("SceneZZ", Engine.SceneName);
 		Start("Scene03");
 		Do("key escape", "button Restart");
 		Assert.Equal("Scene02", Engine.SceneName);
