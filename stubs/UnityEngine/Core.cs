@@ -43,7 +43,6 @@ namespace UnityEngine
 
 	public class GameObject : Object
 	{
-		bool self = true;
 		internal readonly List<Component> components = new List<Component>();
 		public string tag { get; set; } = "Untagged";
 
@@ -57,8 +56,8 @@ namespace UnityEngine
 		}
 
 		/// <summary>Its own flag; the object is live only while its parents are too.</summary>
-		public bool active { get => self; set => self = value; }
-		internal bool Live => self && !destroyed && (transform.parent == null || transform.parent.gameObject.Live);
+		public bool active { get; set; } = true;
+		internal bool Live => active && !destroyed && (transform.parent == null || transform.parent.gameObject.Live);
 
 		public Transform transform => (Transform)components[0];
 		public GUITexture guiTexture => GetComponent<GUITexture>();
@@ -99,15 +98,7 @@ namespace UnityEngine
 					Debug.LogError($"{name}: {c.GetType().Name}.{methodName} can't take {(withArg ? value?.GetType().Name ?? "null" : "no argument")}");
 					continue;
 				}
-				try
-				{
-					var result = m.Invoke(c, args);
-					if (result is IEnumerator e && c is MonoBehaviour mb) mb.StartCoroutine(e);
-				}
-				catch (TargetInvocationException ex)
-				{
-					Debug.LogError($"{name}: {c.GetType().Name}.{methodName}: {ex.InnerException?.GetType().Name}: {ex.InnerException?.Message}");
-				}
+				Engine.Call(c, m, args);
 			}
 			if (!received && required) Debug.LogError($"SendMessage {methodName} has no receiver on {name}");
 			return received;
@@ -115,7 +106,7 @@ namespace UnityEngine
 
 		internal GameObject Clone(Transform parent, Dictionary<object, object> map)
 		{
-			var copy = new GameObject(name, false) { self = self, tag = tag };
+			var copy = new GameObject(name, false) { active = active, tag = tag };
 			map[this] = copy;
 			foreach (var c in components)
 			{

@@ -130,21 +130,26 @@ namespace UnityEngine
 		}
 
 		static IEnumerable<MonoBehaviour> Behaviours() =>
-			objects.Where(o => o.Live).SelectMany(o => o.components.OfType<MonoBehaviour>()).Where(b => b.enabled && !b.destroyed);
+			Objects.SelectMany(o => o.components.OfType<MonoBehaviour>()).Where(b => b.enabled && !b.destroyed);
 
 		/// <summary>Calls a host message, public or not; an IEnumerator result runs as a coroutine.</summary>
 		static void Call(MonoBehaviour mb, string method)
 		{
 			if (!mb || !mb.gameObject) return;
 			var m = mb.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic, null, Type.EmptyTypes, null);
-			if (m == null) return;
+			if (m != null) Call(mb, m, null);
+		}
+
+		/// <summary>Calls the method on the component; an IEnumerator result runs as a coroutine, a throw is logged.</summary>
+		internal static void Call(Component c, MethodInfo m, object[] args)
+		{
 			try
 			{
-				if (m.Invoke(mb, null) is IEnumerator e) mb.StartCoroutine(e);
+				if (m.Invoke(c, args) is IEnumerator e && c is MonoBehaviour mb) mb.StartCoroutine(e);
 			}
 			catch (TargetInvocationException ex)
 			{
-				Debug.LogError($"{mb.name}: {mb.GetType().Name}.{method}: {ex.InnerException?.GetType().Name}: {ex.InnerException?.Message}");
+				Debug.LogError($"{c.name}: {c.GetType().Name}.{m.Name}: {ex.InnerException?.GetType().Name}: {ex.InnerException?.Message}");
 			}
 		}
 
