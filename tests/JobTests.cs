@@ -199,9 +199,6 @@ public class JobTests : Play
 		Assert.True(At("Curtain").y <= 205);
 	}
 
-	static void Finished(int remain) => Saved(("SceneN", 1), ("BomTimeRemain", remain), ("ScoreCurrent", 200),
-		("Star1Minute", 30), ("Star2Minute", 20), ("Star3Minute", 10), ("TLimit", 60));
-
 	[Fact]
 	public void J13_CompleteScreenAddsTimeBonusAndStars()
 	{

@@ -32,6 +32,10 @@ public abstract class Play
 			if (value is int i) PlayerPrefs.SetInt(key, i); else PlayerPrefs.SetString(key, (string)value);
 	}
 
+	/// <summary>What a level saves when it is won with remain seconds left.</summary>
+	protected static void Finished(int remain) => Saved(("SceneN", 1), ("BomTimeRemain", remain), ("ScoreCurrent", 200),
+		("Star1Minute", 30), ("Star2Minute", 20), ("Star3Minute", 10), ("TLimit", 60));
+
 	protected static void Corner(string name, float x, float y)
 	{
 		Assert.Equal(x, At(name).x, 2);

@@ -34,8 +34,8 @@ public class RuleTests : Play
 	(string status, int stars) Complete(int remain, int best, int bestStars)
 	{
 		Engine.Reset();
-		Saved(("SceneN", 1), ("BomTimeRemain", remain), ("ScoreCurrent", 200), ("Star1Minute", 30), ("Star2Minute", 20),
-			("Star3Minute", 10), ("TLimit", 60), ("ScoreMaxS01", best), ("StarNMaxS01", bestStars));
+		Finished(remain);
+		Saved(("ScoreMaxS01", best), ("StarNMaxS01", bestStars));
 		Start("SceneAA");
 		Do("wait 10");
 		Assert.Equal(Texture("ScStarScoring"), Texture("ScStarScoring0"));
