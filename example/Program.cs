@@ -131,7 +131,7 @@ public static class Host
 				var parts = "object " + g.name + " " + g.transform.position;
 				var e = g.transform.eulerAngles;
 				if (e.sqrMagnitude > 0) parts += " turned " + e;
-				if (g.renderer) parts += " " + g.renderer.material.color;
+				if (g.renderer) parts += " " + g.renderer.material.color + (g.renderer.enabled ? "" : " (hidden)");
 				if (g.GetComponent<TextMesh>() is TextMesh m) parts += $" \"{m.text}\"";
 				if (g.animation) parts += " animation " + (g.animation.playing ?? "stopped");
 				if (g.GetComponent<Rigidbody>() is Rigidbody r && r.velocity.sqrMagnitude + r.angularVelocity.sqrMagnitude > 0)

@@ -33,11 +33,12 @@ public virtual void ShowTime () {
 		// Game time is halved, so a Timer of 90 reads 0:00 after 180 seconds since level load.
 		curTime = Timer- Time.timeSinceLevelLoad /2;
 
-	// Seconds under ten are zero-padded, so 65 shows as 1:05 rather than 1:5.
-	if (Mathf.RoundToInt (curTime - 60 * Mathf.Floor (curTime / 60)) >= 10)
-		TxtTimer.text = "" + Mathf.Floor (curTime / 60) + ":"	+ Mathf.RoundToInt (curTime - 60 * Mathf.Floor (curTime / 60));
+	// Seconds under ten are zero-padded, so 65 shows as 1:05 rather than 1:5. Minutes follow the
+	// rounded seconds, so 59.6 shows as 1:00 rather than 0:60.
+	if (Mathf.RoundToInt (curTime - 60 * Mathf.Floor ((curTime + 0.5f) / 60)) >= 10)
+		TxtTimer.text = "" + Mathf.Floor ((curTime + 0.5f) / 60) + ":"	+ Mathf.RoundToInt (curTime - 60 * Mathf.Floor ((curTime + 0.5f) / 60));
 	else
-		TxtTimer.text = "" + Mathf.Floor (curTime / 60) + ":0"	+ Mathf.RoundToInt (curTime - 60 * Mathf.Floor (curTime / 60));
+		TxtTimer.text = "" + Mathf.Floor ((curTime + 0.5f) / 60) + ":0"	+ Mathf.RoundToInt (curTime - 60 * Mathf.Floor ((curTime + 0.5f) / 60));
 
 	// This is checked only every two seconds, so the blast can come up to two seconds after zero.
 	if (curTime < 0) {

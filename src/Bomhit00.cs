@@ -50,10 +50,10 @@ public virtual void ShowTime () {
 		// Game time is halved here, which matches the doubled time scale.
 		curTime = Timer - Time.timeSinceLevelLoad /2;
 
-	if (Mathf.RoundToInt (curTime - 60 * Mathf.Floor (curTime / 60)) >= 10)
-		TxtTimer.text = "" + Mathf.Floor (curTime / 60) + ":"	+ Mathf.RoundToInt (curTime - 60 * Mathf.Floor (curTime / 60));
+	if (Mathf.RoundToInt (curTime - 60 * Mathf.Floor ((curTime + 0.5f) / 60)) >= 10)
+		TxtTimer.text = "" + Mathf.Floor ((curTime + 0.5f) / 60) + ":"	+ Mathf.RoundToInt (curTime - 60 * Mathf.Floor ((curTime + 0.5f) / 60));
 	else
-		TxtTimer.text = "" + Mathf.Floor (curTime / 60) + ":0"	+ Mathf.RoundToInt (curTime - 60 * Mathf.Floor (curTime / 60));
+		TxtTimer.text = "" + Mathf.Floor ((curTime + 0.5f) / 60) + ":0"	+ Mathf.RoundToInt (curTime - 60 * Mathf.Floor ((curTime + 0.5f) / 60));
 
 	// Unlike BombHit, the last countdown text stays on screen after it runs out.
 	if (curTime < 0) {

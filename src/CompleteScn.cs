@@ -358,8 +358,8 @@ public class CompleteScn : MonoBehaviour
 		
 		blb_run = true;
 		
-		// A better score or more stars alone counts as a new best, and both values are then saved
-		// together. A run with more points but fewer stars therefore lowers the stored star count.
+		// A better score or more stars alone counts as a new best; each saved value then keeps the
+		// higher of this run and the stored best, so neither is lowered.
 		if (ScoreCurrent > ScoreMax || StarN > StarNMax) {
 			Instantiate (FlameTick, (TStarNScore.transform.position + new Vector3 (0, 0, 180)), TStarNScore.transform.rotation);
 			Instantiate (Sound3Star, transform.position, transform.rotation);
@@ -475,8 +475,8 @@ public class CompleteScn : MonoBehaviour
 									
 			// For a SceneN outside 1..24 both keys stay null here, and the loads above leave
 			// ScoreMax and StarNMax at their inspector values.
-			PlayerPrefs.SetInt (scoreKey, ScoreCurrent);
-			PlayerPrefs.SetInt (starKey, StarN);
+			PlayerPrefs.SetInt (scoreKey, Mathf.Max (ScoreCurrent, ScoreMax));
+			PlayerPrefs.SetInt (starKey, Mathf.Max (StarN, StarNMax));
 		} else {
 			TxtStatus.text = "YOUR SCORE:";
 		}

@@ -291,7 +291,8 @@ public class ScreenInfo : MonoBehaviour {
 
 		//TitleX Answer
 		OgameX = GameObject.Find("StAA");
-		// Title banner centred in the lowest row band (top edge at one row height).
+		// Title banner in the lowest row band (top edge at one row height), kept off the left edge;
+		// LoadScnData centres it once the page's last level is scored.
 		ResetPos(OgameX);
 		//X
 		var Axis25 = -Screen.width / 2 - OgameX.guiTexture.pixelInset.width / 2;

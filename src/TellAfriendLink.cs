@@ -182,7 +182,8 @@ public class TellAfriendLink : MonoBehaviour
 	
 	/// <summary>
 	/// On = 1 puts the link 50 px above the top, then moves it down 10 px a step until it is 50 px
-	/// below the top edge. On = 0 moves it up 10 px a step until it is past the top again.
+	/// below the top edge. On = 0 moves it up 10 px a step until it is past the top again. A slide
+	/// stops when a later toggle has changed Ctrl, so the newer slide takes the link over.
 	/// </summary>
 	public IEnumerator MoveY(GUITexture Curtain,int On)
 	{
@@ -193,26 +194,26 @@ public class TellAfriendLink : MonoBehaviour
 				startInset.y = startY;
 				Curtain.pixelInset = startInset;
 				
-			while ( Curtain.pixelInset.y > Screen.height-Curtain.pixelInset.height-50)
+			while ( Ctrl == On && Curtain.pixelInset.y > Screen.height-Curtain.pixelInset.height-50)
 			{
 					float upY = Curtain.pixelInset.y - 10;
 					Rect upInset = Curtain.pixelInset;
 					upInset.y = upY;
 					Curtain.pixelInset = upInset;
 					Running = true;
-					yield return new WaitForSeconds(1/Screen.height);
+					yield return new WaitForSeconds(1f/Screen.height);
 			}
 		}
 		else
 		{
-			while ( Curtain.pixelInset.y < Screen.height + 50)
+			while ( Ctrl == On && Curtain.pixelInset.y < Screen.height + 50)
 			{
 					float downY = Curtain.pixelInset.y + 10;
 					Rect downInset = Curtain.pixelInset;
 					downInset.y = downY;
 					Curtain.pixelInset = downInset;
 					Running = true;
-					yield return new WaitForSeconds(1/Screen.height);
+					yield return new WaitForSeconds(1f/Screen.height);
 			}
 		}
 		

@@ -143,9 +143,9 @@ public class JobTests : Play
 		var plus = Obj("PointPlus(Clone)");
 		Assert.Equal("+100", plus.GetComponent<TextMesh>().text);
 		Do("wait 0.45");
-		Assert.False(plus.active);
+		Assert.False(plus.renderer.enabled);
 		Do("wait 0.2");
-		Assert.True(plus.active);
+		Assert.True(plus.renderer.enabled);
 		Do("wait 0.5");
 		Assert.False(plus);
 		Do("collide BombFake BinBNap");
@@ -343,6 +343,8 @@ public class JobTests : Play
 		Assert.Contains("[url] https://twitter.com/intent/tweet?text=Drop+every+bomb+into+the+bin", Said);
 		Do("tap TellAFriend", "wait 1.5");
 		Assert.True(At("LinkGoogle").y >= 650);
+		Do("tap TellAFriend", "wait 0.1", "tap TellAFriend", "wait 2", "tap TellAFriend", "wait 2");
+		Corner("LinkFB", 435, 500);
 	}
 
 	[Fact]

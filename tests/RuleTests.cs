@@ -54,8 +54,11 @@ public class RuleTests : Play
 		Assert.Equal(("YOUR SCORE:", 2), Complete(45, 5000, 3));
 		Assert.Equal(5000, PlayerPrefs.GetInt("ScoreMaxS01"));
 		Assert.Equal(("HIGHSCORE!", 2), Complete(45, 5000, 1));
-		Assert.Equal(650, PlayerPrefs.GetInt("ScoreMaxS01"));
+		Assert.Equal(5000, PlayerPrefs.GetInt("ScoreMaxS01"));
 		Assert.Equal(2, PlayerPrefs.GetInt("StarNMaxS01"));
+		Assert.Equal(("NEW SCORE:", 0), Complete(29, 100, 3));
+		Assert.Equal(490, PlayerPrefs.GetInt("ScoreMaxS01"));
+		Assert.Equal(3, PlayerPrefs.GetInt("StarNMaxS01"));
 	}
 
 	[Fact]

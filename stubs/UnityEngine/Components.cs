@@ -57,6 +57,7 @@ namespace UnityEngine
 
 	public class Renderer : Component
 	{
+		public bool enabled = true;
 		public Material material = new Material();
 	}
 

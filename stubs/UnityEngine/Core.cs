@@ -141,6 +141,7 @@ namespace UnityEngine
 		public GUITexture guiTexture => go.GetComponent<GUITexture>();
 		public GUIText guiText => go.GetComponent<GUIText>();
 		public Rigidbody rigidbody => go.GetComponent<Rigidbody>();
+		public Renderer renderer => go.GetComponent<Renderer>();
 		public AudioSource audio => go.GetComponent<AudioSource>();
 		public Camera camera => go.GetComponent<Camera>();
 		public new string name => go.name;

@@ -111,7 +111,7 @@ namespace UnityEngine
 			}
 			foreach (var c in coroutines.ToList())
 			{
-				if (c.owner.destroyed) coroutines.Remove(c);
+				if (c.owner.destroyed || !c.owner.gameObject.Live) coroutines.Remove(c);
 				else if (c.frame < frame && (c.nextFrame || c.resumeAt <= gameTime + 1e-5f)) Resume(c);
 			}
 			Buttons.Clear();
