@@ -16,7 +16,7 @@ public GameObject PivotCam;
 
 
 public virtual void Start () {
-	StartScript obj = (StartScript)GameObject.Find("Main Camera").GetComponent("StartScript");
+	StartScript obj = GameObject.Find("Main Camera").GetComponent<StartScript>();
 	
 	blb_timer = obj.blb_timer;
 
@@ -115,7 +115,7 @@ public virtual void BombBum () {
 		Collider[] CCount = Physics.OverlapSphere (bPos, R);
 
 		foreach(Collider C in CCount) {
-			if ((bool)C.rigidbody)
+			if (C.rigidbody)
 				C.rigidbody.AddExplosionForce (BombPwr, bPos, R, 3.0F);
 		}
 

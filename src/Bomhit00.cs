@@ -125,7 +125,7 @@ public virtual void BombBum () {
 		Collider[] CCount = Physics.OverlapSphere (bPos, R);
 		
 		foreach(Collider C in CCount) {
-			if ((bool)C.rigidbody)
+			if (C.rigidbody)
 				C.rigidbody.AddExplosionForce (BombPwr, bPos, R, 3.0F);
 		}
 

@@ -7,8 +7,8 @@ bool	blb_Run;
 public GameObject osound;
 
  public void OnMouseDown() {
-  isRunable a=(isRunable)Curtain.GetComponent("isRunable");
-  blb_Run=a.blb_Runable;
+  isRunable runable=Curtain.GetComponent<isRunable>();
+  blb_Run=runable.blb_Runable;
 	// The curtain's isRunable flag gates taps, so a tap cannot start a second animation.
 	if(!blb_Run) return;
 	// A time scale of exactly 2 is the running state here; anything else is treated as paused and
@@ -59,7 +59,7 @@ static void SetInsetHeight(GUITexture tex, float height){
 /// buttons, raises the curtains and restores time scale 2.
 /// </summary>
 public IEnumerator ShowCurtain(int OnOff){
-	StartScript StartS = (StartScript)GameObject.Find("Main Camera").GetComponent("StartScript");
+	StartScript StartS = GameObject.Find("Main Camera").GetComponent<StartScript>();
 	// Toggle is sent false at the start and true at the end, so both calls must stay paired.
 	Curtain.SendMessage("Toggle",false);//遷移中の間重ならぬように非可視化
 	GameObject m_Obj = null;

@@ -4,7 +4,7 @@ public class ZoomCam : MonoBehaviour {
 	public float speed = 5;
 	
 	public void Update (){
-		ToggleViewCut sc = (ToggleViewCut)GameObject.Find ("TControl").GetComponent ("ToggleViewCut");
+		ToggleViewCut sc = GameObject.Find ("TControl").GetComponent<ToggleViewCut> ();
 		if(sc.Ctrl==1)ApplyPinchZoom();
 	}	
 	

@@ -74,7 +74,6 @@ namespace UnityEngine
 		}
 
 		public T GetComponent<T>() where T : Component => (T)components.FirstOrDefault(c => c is T && !c.destroyed);
-		public Component GetComponent(string type) => components.FirstOrDefault(c => c.GetType().Name == type && !c.destroyed);
 
 		public static GameObject Find(string name) => Engine.objects.FirstOrDefault(o => o.Live && o.name == name);
 
@@ -146,7 +145,7 @@ namespace UnityEngine
 		public Camera camera => go.GetComponent<Camera>();
 		public new string name => go.name;
 		public bool active { get => go.active; set => go.active = value; }
-		public Component GetComponent(string type) => go.GetComponent(type);
+		public T GetComponent<T>() where T : Component => go.GetComponent<T>();
 		public void SendMessage(string methodName, object value) => go.SendMessage(methodName, value);
 
 		internal override void Kill()
