@@ -88,7 +88,7 @@ public static class Host
 	}
 
 	static Touch Finger(TouchPhase phase, Vector2 at, Vector2 delta, int id = 0) =>
-		new Touch { fingerId = id, phase = phase, position = at, deltaPosition = delta, deltaTime = Engine.FixedStep };
+		new Touch { fingerId = id, phase = phase, position = at, deltaPosition = delta };
 
 	static void Touch(params Touch[] touches)
 	{

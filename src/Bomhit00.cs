@@ -20,14 +20,12 @@ public virtual void Start () {
 	oGame = GameObject.Find("TSoundOn");
 
 	// The sound toggle is pinned to the right edge, using its own width as the offset.
-	float X = Screen.width - oGame.guiTexture.pixelInset.width;
 	Rect guiRect = oGame.guiTexture.pixelInset;
-	guiRect.x = X;
+	guiRect.x = Screen.width - oGame.guiTexture.pixelInset.width;
 	oGame.guiTexture.pixelInset = guiRect;
 
-	int Y = 0;
 	Rect guiRectY = oGame.guiTexture.pixelInset;
-		guiRectY.y = Y;
+		guiRectY.y = 0;
 		oGame.guiTexture.pixelInset = guiRectY;
 
 		// Doubling the time scale also speeds up WaitForSeconds, so NTimer of 3 passes in 1.5 real

@@ -65,14 +65,12 @@ public class CompleteScn : MonoBehaviour
 	/// afterwards are measured from the bottom-left screen corner.
 	/// </summary>
 	public void  ResetPos ( GameObject OgameX  ){
-		int fTx1 = 0;
 		Vector3 bvX = OgameX.guiTexture.transform.position;
-		bvX.x = fTx1;
+		bvX.x = 0;
 		OgameX.guiTexture.transform.position = bvX;
 		
-		int fTy1 = 0;
 		Vector3 bvY = OgameX.guiTexture.transform.position;
-		bvY.y = fTy1;
+		bvY.y = 0;
 		OgameX.guiTexture.transform.position = bvY;
 	}
 	

@@ -4,35 +4,29 @@ public class LevelLoader : MonoBehaviour {
 	
 	// Use this for initialization
 	void Start () {
-		int myX = 0;
 		Vector3 position = guiTexture.transform.position;
-		position.x = myX;
+		position.x = 0;
 		guiTexture.transform.position = position;
 		
-		int LevelY = 0;
 		position = guiTexture.transform.position;
-		position.y = LevelY;
+		position.y = 0;
 		guiTexture.transform.position = position;
 		
-		float LevelX = (-(guiTexture.pixelInset.x));
 		Rect inset = guiTexture.pixelInset;
-		inset.x = LevelX;
+		inset.x = -guiTexture.pixelInset.x;
 		guiTexture.pixelInset = inset;
-		int Chickened = -Screen.height/4;
 		inset = guiTexture.pixelInset;
-		inset.y = Chickened;
+		inset.y = -Screen.height/4;
 		guiTexture.pixelInset = inset;
 	}
 	
 	public void LoadingGame(string SceneSt) {
-		int myX = 0;
 		Rect inset = guiTexture.pixelInset;
-		inset.x = myX;
+		inset.x = 0;
 		guiTexture.pixelInset = inset;
 		
-		int LevelY = Screen.height*4/5;
 		inset = guiTexture.pixelInset;
-		inset.y = LevelY;
+		inset.y = Screen.height*4/5;
 		guiTexture.pixelInset = inset;
 		
 		Application.LoadLevel(SceneSt);

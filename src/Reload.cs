@@ -52,8 +52,7 @@ public IEnumerator ReLoadScn ()
 
 	// Flash the button black for one short frame, play the click sound, then restore the saved
 	// colour.
-	var VarColor = new Color();
-	VarColor = guiTexture.color;
+	var VarColor = guiTexture.color;
 	guiTexture.color = Color.black;
 	yield return new WaitForSeconds(0.01f);
 	Instantiate(osound, transform.position, transform.rotation);

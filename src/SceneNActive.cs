@@ -60,8 +60,7 @@ public void OnMouseDown ()
 
 public IEnumerator LoadScn ()
 {
-	var VarColor = new Color();
-	VarColor = guiTexture.color;
+	var VarColor = guiTexture.color;
 	guiTexture.color = Color.black;
 	// Unlike Reload, time scale is left as is here, so the flash lasts 0.005 s of game time.
 	yield return new WaitForSeconds(0.005f);

@@ -22,14 +22,12 @@ public void Start()
 	oGame = GameObject.Find("TSoundOn");
 	// Pins the "TSoundOn" toggle to the bottom right corner by setting its inset x to screen width
 	// minus its own width.
-	var Tx1 = Screen.width - oGame.guiTexture.pixelInset.width;
 	var rect = oGame.guiTexture.pixelInset;
-	rect.x = Tx1;
+	rect.x = Screen.width - oGame.guiTexture.pixelInset.width;
 	oGame.guiTexture.pixelInset = rect;
 
-	var Ty1 = 0;
 	var rect2 = oGame.guiTexture.pixelInset;
-	rect2.y = Ty1;
+	rect2.y = 0;
 	oGame.guiTexture.pixelInset = rect2;
 	
 	WaitSec = PlayerPrefs.GetInt("WaitSec");
@@ -43,45 +41,37 @@ public void Start()
 	
     // Zeroing the transform position makes pixelOffset the only placement, so offsets are absolute
     // screen pixels.
-    var xPosX = 0;
     var posA = TxtTalk1.transform.position;
-    posA.x = xPosX;
+    posA.x = 0;
     TxtTalk1.transform.position = posA;
     
-    var xPosY = 0;
     var posB = TxtTalk1.transform.position;
-    posB.y = xPosY;
+    posB.y = 0;
     TxtTalk1.transform.position = posB;
     
-    var xX = Screen.width / 2;
     var rectA = TxtTalk1.pixelOffset;
-    rectA.x = xX;
+    rectA.x = Screen.width / 2;
     TxtTalk1.pixelOffset = rectA;
     
-    var xY = Screen.height / 2;
     var rectB = TxtTalk1.pixelOffset;
-    rectB.y = xY;
+    rectB.y = Screen.height / 2;
     TxtTalk1.pixelOffset = rectB;
     
-    var xPosX2 = 0;
     var posA2 = TxtTalk2.transform.position;
-    posA2.x = xPosX2;
+    posA2.x = 0;
     TxtTalk2.transform.position = posA2;
     
-    var xPosY2 = 0;
     var posB2 = TxtTalk2.transform.position;
-    posB2.y = xPosY2;
+    posB2.y = 0;
     TxtTalk2.transform.position = posB2;
     
-    var xX2 = Screen.width / 2;
     var rectB2 = TxtTalk2.pixelOffset;
-    rectB2.x = xX2;
+    rectB2.x = Screen.width / 2;
     TxtTalk2.pixelOffset = rectB2;
     
     // Second hint line sits 30 pixels below the first, both centred at half screen width.
-    var xY2 = Screen.height / 2 - 30;
     var rectC2 = TxtTalk2.pixelOffset;
-    rectC2.y = xY2;
+    rectC2.y = Screen.height / 2 - 30;
     TxtTalk2.pixelOffset = rectC2;
 
 	TxtTalk1.text = PlayerPrefs.GetString("Talk1");

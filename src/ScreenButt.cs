@@ -125,14 +125,12 @@ public virtual void  Start (){
 }
 
 public virtual void  ResetPosTxt ( GameObject OgameX  ){
-		var itYY = (0);
 		var pos = OgameX.guiText.transform.position;
-		pos.x = itYY;
+		pos.x = 0;
 		OgameX.guiText.transform.position = pos;
 
-		var pY = (0);
 		var posY = OgameX.guiText.transform.position;
-		posY.y = pY;
+		posY.y = 0;
 		OgameX.guiText.transform.position = posY;		
 }
 
@@ -141,14 +139,12 @@ public virtual void  ResetPosTxt ( GameObject OgameX  ){
 
 
 public virtual void  ResetPos ( GameObject OgameX  ){
-		var itYY = (0);
 		var pos = OgameX.guiTexture.transform.position;
-		pos.x = itYY;
+		pos.x = 0;
 		OgameX.guiTexture.transform.position = pos;
 
-		var pY = (0);
 		var posY = OgameX.guiTexture.transform.position;
-		posY.y = pY;
+		posY.y = 0;
 		OgameX.guiTexture.transform.position = posY;		
 }
 

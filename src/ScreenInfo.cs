@@ -324,14 +324,12 @@ public class ScreenInfo : MonoBehaviour {
 		// Back button pinned to the bottom-left corner at fixed pixels, not scaled to the screen.
 		ResetPos(OgameX);
 		//X
-		var Axis27 = 0;
 		Rect b17 = OgameX.guiTexture.pixelInset;
-		b17.x = Axis27;
+		b17.x = 0;
 		OgameX.guiTexture.pixelInset = b17;
 		//Y
-		var d16 = 0;
 		Rect c18 = OgameX.guiTexture.pixelInset;
-		c18.y = d16;
+		c18.y = 0;
 		OgameX.guiTexture.pixelInset = c18;
 		//Forward Button
 		OgameX = GameObject.Find("RBFwd");
@@ -341,14 +339,12 @@ public class ScreenInfo : MonoBehaviour {
 		{
 		ResetPos(OgameX);
 		//X
-		var Axis28 = 60;
 		Rect d17 = OgameX.guiTexture.pixelInset;
-		d17.x = Axis28;
+		d17.x = 60;
 		OgameX.guiTexture.pixelInset = d17;
 		//Y
-		var d18 = 0;
 		Rect d19 = OgameX.guiTexture.pixelInset;
-		d19.y = d18;
+		d19.y = 0;
 		OgameX.guiTexture.pixelInset = d19;
 		}
 
@@ -360,9 +356,8 @@ public class ScreenInfo : MonoBehaviour {
 		c19.x = Axis29;
 		OgameX.guiTexture.pixelInset = c19;
 		//Y
-		var d20 = 0;
 		Rect d21 = OgameX.guiTexture.pixelInset;
-		d21.y = d20;
+		d21.y = 0;
 		OgameX.guiTexture.pixelInset = d21;
 	}
 	/// <summary>
@@ -371,14 +366,12 @@ public class ScreenInfo : MonoBehaviour {
 	/// </summary>
 	public virtual void ResetPos(GameObject OgameX)
 	{
-		var Axis = 0;
 		Vector3 a = OgameX.guiTexture.transform.position;
-		a.x = Axis;
+		a.x = 0;
 		OgameX.guiTexture.transform.position = a;
 
-		var Axis2 = 0;
 		Vector3 b = OgameX.guiTexture.transform.position;
-		b.y = Axis2;
+		b.y = 0;
 		OgameX.guiTexture.transform.position = b;
 
 	}

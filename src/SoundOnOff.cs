@@ -48,8 +48,7 @@ public class SoundOnOff : MonoBehaviour
 			if (Time.timeScale==0) Time.timeScale=0.1f;
 
 			// รีเทิร์นสีไฟปุ่ม --------------
-			    Color VarColor = new Color();
-				VarColor = guiTexture.color;
+				Color VarColor = guiTexture.color;
 				guiTexture.color = Color.black;
 				yield return new WaitForSeconds(0.01f);
 			

@@ -84,15 +84,13 @@ public class TellAfriendLink : MonoBehaviour
 	/// </summary>
 	public void ResetPos(GameObject OgameX)
 	 {
-		int X = 0;
 	 	Vector3 posX = OgameX.guiTexture.transform.position;
-		posX.x = X;
+		posX.x = 0;
 	 	OgameX.guiTexture.transform.position = posX;
 	 
 	 
-	 	int Y = 0;
 		Vector3 posY = OgameX.guiTexture.transform.position;
-		posY.y = Y;
+		posY.y = 0;
 		OgameX.guiTexture.transform.position = posY;
 	 }
 	 
@@ -123,9 +121,7 @@ public class TellAfriendLink : MonoBehaviour
 		if (Running==false)
 		{
 			// รีเทิร์นสีไฟปุ่ม --------------
-			Color VarColor = new Color();
-			
-		    VarColor = guiTexture.color;
+			Color VarColor = guiTexture.color;
 			guiTexture.color = Color.black;
 			yield return new WaitForSeconds(0.01f);
 			

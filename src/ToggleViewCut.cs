@@ -29,8 +29,7 @@ public class ToggleViewCut : MonoBehaviour {
 	/// from a later toggle is not wiped.
 	/// </summary>
 	public IEnumerator OnOffTalkA() {
-		string st = "";
-		st = GameObject.Find("TalkA").guiText.text;
+		string st = GameObject.Find("TalkA").guiText.text;
 		if( (SceneN==1)||(SceneN==2)  ){
 			yield return new WaitForSeconds(20);
 		}else{

@@ -18,11 +18,8 @@ public class ZoomCam : MonoBehaviour {
 				if (Input.GetTouch(1).phase == TouchPhase.Moved) { 
 					Vector2 touchOne; 
 					Vector2 touchTwo; 
-					float touchDeltaMag = 5.0f; 
 			    	float moveDistMag = 5.0f; 
 			    	float deltaMagnitudeDiff = 0; 
-			    	float touchOneSpeed = 0; 
-			    	float touchTwoSpeed = 0; 
 				   
 			    	touchOne = Input.GetTouch(0).position - Input.GetTouch(1).position; 
 			    	touchTwo = (Input.GetTouch(0).position-Input.GetTouch(0).deltaPosition)  
@@ -31,9 +28,6 @@ public class ZoomCam : MonoBehaviour {
 					// Positive when the fingers spread apart, negative when they pinch together.
 					deltaMagnitudeDiff = touchOne.magnitude - touchTwo.magnitude; 
 				   
-			   		touchOneSpeed =  Input.GetTouch(0).deltaPosition.magnitude / Input.GetTouch(0).deltaTime ; 
-					touchTwoSpeed =  Input.GetTouch(1).deltaPosition.magnitude / Input.GetTouch(1).deltaTime ; 
-	
 					// With moveDistMag at 5, a diff of -4.5 or less widens the view (zoom out),
 					// above -4 narrows it (zoom in), and between the two nothing changes.
 					if ((deltaMagnitudeDiff + moveDistMag) <= .5f)

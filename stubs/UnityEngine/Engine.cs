@@ -225,7 +225,6 @@ namespace UnityEngine
 		public TouchPhase phase { get; set; }
 		public Vector2 position { get; set; }
 		public Vector2 deltaPosition { get; set; }
-		public float deltaTime { get; set; }
 	}
 
 	public static class Input
