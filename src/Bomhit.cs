@@ -112,9 +112,9 @@ public virtual void BombBum () {
 
 		Vector3 bPos = transform.position;
 		// Every rigidbody within 500 units is pushed, with an upward modifier of 3.
-		Collider[] CCount = Physics.OverlapSphere (bPos, R);
+		Collider[] Colliders = Physics.OverlapSphere (bPos, R);
 
-		foreach(Collider C in CCount) {
+		foreach(Collider C in Colliders) {
 			if (C.rigidbody)
 				C.rigidbody.AddExplosionForce (BombPwr, bPos, R, 3.0F);
 		}

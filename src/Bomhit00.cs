@@ -53,7 +53,7 @@ public virtual void ShowTime () {
 	else
 		TxtTimer.text = "" + Mathf.Floor ((curTime + 0.5f) / 60) + ":0"	+ Mathf.RoundToInt (curTime - 60 * Mathf.Floor ((curTime + 0.5f) / 60));
 
-	// Unlike BombHit, the last countdown text stays on screen after it runs out.
+	// Unlike BomHit, the last countdown text stays on screen after it runs out.
 	if (curTime < 0) {
 		blb_timer = false;
 		BombBum ();
@@ -99,7 +99,7 @@ public virtual void BombScore () {
 		g = transform.FindChild ("Timer");
 		g.active = false;
 
-		// No score is sent to the camera here, unlike BombHit.
+		// No score is sent to the camera here, unlike BomHit.
 		this.gameObject.active = false;
 		
 	}
@@ -120,9 +120,9 @@ public virtual void BombBum () {
 		float BombPwr = 2000;
 		
 		Vector3 bPos = transform.position;
-		Collider[] CCount = Physics.OverlapSphere (bPos, R);
+		Collider[] Colliders = Physics.OverlapSphere (bPos, R);
 		
-		foreach(Collider C in CCount) {
+		foreach(Collider C in Colliders) {
 			if (C.rigidbody)
 				C.rigidbody.AddExplosionForce (BombPwr, bPos, R, 3.0F);
 		}

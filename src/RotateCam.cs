@@ -40,9 +40,9 @@ public void Rot ()
       		// One finger dragging horizontally spins around the up axis; the z angle is then
       		// forced to 0 so rolling cannot build up.
       		CamPivot.transform.Rotate(-Vector3.down * TPos.x * speed * Time.deltaTime * 0.01f);
-      		Vector3 MaxXCam = CamPivot.transform.eulerAngles;
-      		MaxXCam.z = 0;
-      		CamPivot.transform.eulerAngles = MaxXCam;
+      		Vector3 pivotAngles = CamPivot.transform.eulerAngles;
+      		pivotAngles.z = 0;
+      		CamPivot.transform.eulerAngles = pivotAngles;
       	}
 	 }
     

@@ -19,104 +19,103 @@ public virtual void  Start (){
 		ResetPos(gameX);
 		// Leaves a gap of one twentieth of the width, e.g. a 100 px wide texture ends up at x =
 		// 105.
-		var Wx = gameX.guiTexture.pixelInset.width * 21/20;
-		var y = gameX.guiTexture.pixelInset;
-		y.x = Wx;	
-		gameX.guiTexture.pixelInset = y;
+		var starX = gameX.guiTexture.pixelInset.width * 21/20;
+		var starInset = gameX.guiTexture.pixelInset;
+		starInset.x = starX;	
+		gameX.guiTexture.pixelInset = starInset;
 		// Keeps 8/9 of the height below the top edge, e.g. on a 900 px screen a 90 px texture sits
 		// at y = 820.
-		var Hy = Screen.height - gameX.guiTexture.pixelInset.height * 8/9;
-		var h = gameX.guiTexture.pixelInset;
-		h.y = Hy;	
-		gameX.guiTexture.pixelInset = h;
+		var starY = Screen.height - gameX.guiTexture.pixelInset.height * 8/9;
+		var starInsetY = gameX.guiTexture.pixelInset;
+		starInsetY.y = starY;	
+		gameX.guiTexture.pixelInset = starInsetY;
 
 		
 		gameX = GameObject.Find("TControl");
 		ResetPos(gameX);
-		var pX = (0);
-		var itX = gameX.guiTexture.pixelInset;
-		itX.x = pX;	
-		gameX.guiTexture.pixelInset = itX;
+		var controlInset = gameX.guiTexture.pixelInset;
+		controlInset.x = 0;	
+		gameX.guiTexture.pixelInset = controlInset;
 		// Screen.height/6 is integer division, e.g. 1000 gives 166, so the top of the texture
 		// lands one sixth up.
-		var pY = Screen.height/6 - gameX.guiTexture.pixelInset.height;
-		var p = gameX.guiTexture.pixelInset;
-		p.y = pY;	
-		gameX.guiTexture.pixelInset = p;
+		var controlY = Screen.height/6 - gameX.guiTexture.pixelInset.height;
+		var controlInsetY = gameX.guiTexture.pixelInset;
+		controlInsetY.y = controlY;	
+		gameX.guiTexture.pixelInset = controlInsetY;
 
 		
 		gameX = GameObject.Find("TPaused");
 		ResetPos(gameX);
-		var OX = Screen.width - gameX.guiTexture.pixelInset.width;
-		var kX = gameX.guiTexture.pixelInset;
-		kX.x = OX;	
-		gameX.guiTexture.pixelInset = kX;
-		var lY = Screen.height/6 - gameX.guiTexture.pixelInset.height;
-		var l = gameX.guiTexture.pixelInset;
-		l.y = lY;	
-		gameX.guiTexture.pixelInset = l;
+		var pausedX = Screen.width - gameX.guiTexture.pixelInset.width;
+		var pausedInset = gameX.guiTexture.pixelInset;
+		pausedInset.x = pausedX;	
+		gameX.guiTexture.pixelInset = pausedInset;
+		var pausedY = Screen.height/6 - gameX.guiTexture.pixelInset.height;
+		var pausedInsetY = gameX.guiTexture.pixelInset;
+		pausedInsetY.y = pausedY;	
+		gameX.guiTexture.pixelInset = pausedInsetY;
 		
 		gameX = GameObject.Find("TBack");
 		ResetPos(gameX);				
-		var mX = Screen.width/4 - gameX.guiTexture.pixelInset.width;
-		var rX = gameX.guiTexture.pixelInset;
-		rX.x = mX;	
-		gameX.guiTexture.pixelInset = rX;
+		var backX = Screen.width/4 - gameX.guiTexture.pixelInset.width;
+		var backInset = gameX.guiTexture.pixelInset;
+		backInset.x = backX;	
+		gameX.guiTexture.pixelInset = backInset;
 		// A negative y equal to the height puts the texture fully below the bottom edge.
-		var sY = -gameX.guiTexture.pixelInset.height;
-		var s = gameX.guiTexture.pixelInset;
-		s.y = sY;	
-		gameX.guiTexture.pixelInset = s;
+		var backY = -gameX.guiTexture.pixelInset.height;
+		var backInsetY = gameX.guiTexture.pixelInset;
+		backInsetY.y = backY;	
+		gameX.guiTexture.pixelInset = backInsetY;
 		
 		gameX = GameObject.Find("TSoundOn");
 		ResetPos(gameX);				
 		// Right edge at half the width; the back, sound and reload buttons take the quarter, half
 		// and three-quarter marks.
-		var tX = Screen.width/2 - gameX.guiTexture.pixelInset.width;
-		var vX = gameX.guiTexture.pixelInset;
-		vX.x = tX;	
-		gameX.guiTexture.pixelInset = vX;
-		var wY = -gameX.guiTexture.pixelInset.height;
-		var w = gameX.guiTexture.pixelInset;
-		w.y = wY;	
-		gameX.guiTexture.pixelInset = w;			
+		var soundOnX = Screen.width/2 - gameX.guiTexture.pixelInset.width;
+		var soundOnInset = gameX.guiTexture.pixelInset;
+		soundOnInset.x = soundOnX;	
+		gameX.guiTexture.pixelInset = soundOnInset;
+		var soundOnY = -gameX.guiTexture.pixelInset.height;
+		var soundOnInsetY = gameX.guiTexture.pixelInset;
+		soundOnInsetY.y = soundOnY;	
+		gameX.guiTexture.pixelInset = soundOnInsetY;			
 		
 		gameX = GameObject.Find("TReload");
 		ResetPos(gameX);				
-		var xX = Screen.width*3/4 - gameX.guiTexture.pixelInset.width;
-		var zX = gameX.guiTexture.pixelInset;
-		zX.x = xX;	
-		gameX.guiTexture.pixelInset = zX;
-		var aaY = -gameX.guiTexture.pixelInset.height;
-		var aa = gameX.guiTexture.pixelInset;
-		aa.y = aaY;	
-		gameX.guiTexture.pixelInset = aa;
+		var reloadX = Screen.width*3/4 - gameX.guiTexture.pixelInset.width;
+		var reloadInset = gameX.guiTexture.pixelInset;
+		reloadInset.x = reloadX;	
+		gameX.guiTexture.pixelInset = reloadInset;
+		var reloadY = -gameX.guiTexture.pixelInset.height;
+		var reloadInsetY = gameX.guiTexture.pixelInset;
+		reloadInsetY.y = reloadY;	
+		gameX.guiTexture.pixelInset = reloadInsetY;
 		
 		gameX = GameObject.Find("TContinue");
 		ResetPos(gameX);		
 		// TContinue and TNext get the same spot at the bottom right.
-		var bbX = Screen.width - gameX.guiTexture.pixelInset.width;
-		var ddX = gameX.guiTexture.pixelInset;
-		ddX.x = bbX;	
-		gameX.guiTexture.pixelInset = ddX;
-		var eeY = -gameX.guiTexture.pixelInset.height;
-		var ee = gameX.guiTexture.pixelInset;
-		ee.y = eeY;	
-		gameX.guiTexture.pixelInset = ee;
+		var continueX = Screen.width - gameX.guiTexture.pixelInset.width;
+		var continueInset = gameX.guiTexture.pixelInset;
+		continueInset.x = continueX;	
+		gameX.guiTexture.pixelInset = continueInset;
+		var continueY = -gameX.guiTexture.pixelInset.height;
+		var continueInsetY = gameX.guiTexture.pixelInset;
+		continueInsetY.y = continueY;	
+		gameX.guiTexture.pixelInset = continueInsetY;
 		
 		gameX = GameObject.Find("TNext");
 		// Only TNext is allowed to be absent from the scene; every other name must exist or its
 		// access throws.
 		if(gameX) {
 			ResetPos(gameX);		
-			var ffX = Screen.width - gameX.guiTexture.pixelInset.width;
-			var hhX = gameX.guiTexture.pixelInset;
-			hhX.x = ffX;	
-			gameX.guiTexture.pixelInset = hhX;
-			var iiY = -gameX.guiTexture.pixelInset.height;
-			var ii = gameX.guiTexture.pixelInset;
-			ii.y = iiY;	
-			gameX.guiTexture.pixelInset = ii;
+			var nextX = Screen.width - gameX.guiTexture.pixelInset.width;
+			var nextInset = gameX.guiTexture.pixelInset;
+			nextInset.x = nextX;	
+			gameX.guiTexture.pixelInset = nextInset;
+			var nextY = -gameX.guiTexture.pixelInset.height;
+			var nextInsetY = gameX.guiTexture.pixelInset;
+			nextInsetY.y = nextY;	
+			gameX.guiTexture.pixelInset = nextInsetY;
 		}
 	
 	
@@ -163,28 +162,28 @@ public virtual void  ScaleObj ( GameObject OgameX, float RatioX, int SquareX  ){
 				// Aspect ratio is taken before the width changes so the height can be rebuilt from
 				// it.
 				FactorSquare = OgameX.guiTexture.pixelInset.width/OgameX.guiTexture.pixelInset.height; 
-				var gX = Screen.width * RatioX;
-				var hX = OgameX.guiTexture.pixelInset;
-				hX.width = gX;	
-				OgameX.guiTexture.pixelInset = hX;
+				var width = Screen.width * RatioX;
+				var widthInset = OgameX.guiTexture.pixelInset;
+				widthInset.width = width;	
+				OgameX.guiTexture.pixelInset = widthInset;
 				
-				var Yx = OgameX.guiTexture.pixelInset.width/FactorSquare;
-				var YY = OgameX.guiTexture.pixelInset;
-				YY.height = Yx;	
-				OgameX.guiTexture.pixelInset = YY;			
+				var height = OgameX.guiTexture.pixelInset.width/FactorSquare;
+				var heightInset = OgameX.guiTexture.pixelInset;
+				heightInset.height = height;	
+				OgameX.guiTexture.pixelInset = heightInset;			
 			
 			}else{
-				var BBX = Screen.width * RatioX;
-				var CX = OgameX.guiTexture.pixelInset;
-				CX.width = BBX;	
-				OgameX.guiTexture.pixelInset = CX;
+				var width = Screen.width * RatioX;
+				var widthInset = OgameX.guiTexture.pixelInset;
+				widthInset.width = width;	
+				OgameX.guiTexture.pixelInset = widthInset;
 				
 				// Without SquareX the height follows the screen height, so the aspect ratio is not
 				// kept.
-				var DY = Screen.height * RatioX;
-				var DDY = OgameX.guiTexture.pixelInset;
-				DDY.height = DY;	
-				OgameX.guiTexture.pixelInset = DDY;
+				var height = Screen.height * RatioX;
+				var heightInset = OgameX.guiTexture.pixelInset;
+				heightInset.height = height;	
+				OgameX.guiTexture.pixelInset = heightInset;
 			}
 			
 

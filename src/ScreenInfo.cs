@@ -366,13 +366,13 @@ public class ScreenInfo : MonoBehaviour {
 	/// </summary>
 	public virtual void ResetPos(GameObject OgameX)
 	{
-		Vector3 a = OgameX.guiTexture.transform.position;
-		a.x = 0;
-		OgameX.guiTexture.transform.position = a;
+		Vector3 posX = OgameX.guiTexture.transform.position;
+		posX.x = 0;
+		OgameX.guiTexture.transform.position = posX;
 
-		Vector3 b = OgameX.guiTexture.transform.position;
-		b.y = 0;
-		OgameX.guiTexture.transform.position = b;
+		Vector3 posY = OgameX.guiTexture.transform.position;
+		posY.y = 0;
+		OgameX.guiTexture.transform.position = posY;
 
 	}
 	/// <summary>
@@ -391,29 +391,29 @@ public class ScreenInfo : MonoBehaviour {
 				// the new width.
 				r = OgameX.guiTexture.pixelInset.width / OgameX.guiTexture.pixelInset.height;
 
-				var a = Screen.width * RatioX;
-				Rect b1 = OgameX.guiTexture.pixelInset;
-				b1.width = a;
-				OgameX.guiTexture.pixelInset = b1;
+				var width = Screen.width * RatioX;
+				Rect widthInset = OgameX.guiTexture.pixelInset;
+				widthInset.width = width;
+				OgameX.guiTexture.pixelInset = widthInset;
 
-				var b = OgameX.guiTexture.pixelInset.width / r;
-				Rect b2 = OgameX.guiTexture.pixelInset;
-				b2.height = b;
-				OgameX.guiTexture.pixelInset = b2;
+				var height = OgameX.guiTexture.pixelInset.width / r;
+				Rect heightInset = OgameX.guiTexture.pixelInset;
+				heightInset.height = height;
+				OgameX.guiTexture.pixelInset = heightInset;
 			}
 			else
 			{
 				// Otherwise each side scales to its own screen axis, so the picture stretches on
 				// screens that are not square.
-				var c = Screen.width * RatioX;
-				Rect c1 = OgameX.guiTexture.pixelInset;
-				c1.width = c;
-				OgameX.guiTexture.pixelInset = c1;
+				var width = Screen.width * RatioX;
+				Rect widthInset = OgameX.guiTexture.pixelInset;
+				widthInset.width = width;
+				OgameX.guiTexture.pixelInset = widthInset;
 
-				var d = Screen.height * RatioX;
-				Rect c2 = OgameX.guiTexture.pixelInset;
-				c2.height = d;
-				OgameX.guiTexture.pixelInset = c2;
+				var height = Screen.height * RatioX;
+				Rect heightInset = OgameX.guiTexture.pixelInset;
+				heightInset.height = height;
+				OgameX.guiTexture.pixelInset = heightInset;
 
 			}
 

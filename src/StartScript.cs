@@ -46,7 +46,7 @@ public class StartScript : MonoBehaviour {
 	public GameObject OFinalCountSnd;
 	
 	
-	private float X ;
+	private float TimeLeft ;
 
 	
 	
@@ -69,8 +69,8 @@ public class StartScript : MonoBehaviour {
 		
 		
 		// With timeScale at 2, a repeat every 2 scaled seconds is about one tick per real second,
-		// so X counts down real seconds from TLimit.
-		X = TLimit ;
+		// so TimeLeft counts down real seconds from TLimit.
+		TimeLeft = TLimit ;
 		Time.timeScale = 2;
 		InvokeRepeating("ShowTime", 2, 2);
 		
@@ -195,24 +195,24 @@ public class StartScript : MonoBehaviour {
 	{		
 		if (blb_timer == true)
 		{
-			// Shows the time as minutes and seconds. For example, X = 65 shows "1:05", and the
-			// ":0" branch pads seconds below 10.
-			X--;
+			// Shows the time as minutes and seconds. For example, TimeLeft = 65 shows "1:05", and
+			// the ":0" branch pads seconds below 10.
+			TimeLeft--;
 			
-			BomTimeRemain = (int)X;
+			BomTimeRemain = (int)TimeLeft;
 			
-			if (Mathf.RoundToInt(X - 60 * Mathf.Floor(X/60)) >= 10 )
-				TxtGUI.text = string.Empty + Mathf.Floor(X / 60) + ":" + Mathf.RoundToInt(X - 60*Mathf.Floor(X/60));
+			if (Mathf.RoundToInt(TimeLeft - 60 * Mathf.Floor(TimeLeft/60)) >= 10 )
+				TxtGUI.text = string.Empty + Mathf.Floor(TimeLeft / 60) + ":" + Mathf.RoundToInt(TimeLeft - 60*Mathf.Floor(TimeLeft/60));
 			else
-				TxtGUI.text = string.Empty + Mathf.Floor(X / 60) + ":0" + Mathf.RoundToInt(X - 60*Mathf.Floor(X/60));
+				TxtGUI.text = string.Empty + Mathf.Floor(TimeLeft / 60) + ":0" + Mathf.RoundToInt(TimeLeft - 60*Mathf.Floor(TimeLeft/60));
 			
-			// X goes down by whole steps, so it equals 9 on one tick only and the final-count
-			// sound plays once.
+			// TimeLeft goes down by whole steps, so it equals 9 on one tick only and the
+			// final-count sound plays once.
 			if (OFinalCountSnd)
-				if ( X == 9 )  Instantiate(OFinalCountSnd, transform.position, transform.rotation);
+				if ( TimeLeft == 9 )  Instantiate(OFinalCountSnd, transform.position, transform.rotation);
 			
 			
-			if (X <= 0 ) 
+			if (TimeLeft <= 0 ) 
 			{
 				StartCoroutine(LostGame(1));
 			}

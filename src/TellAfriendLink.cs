@@ -38,43 +38,43 @@ public class TellAfriendLink : MonoBehaviour
 
 		Ogame = GameObject.Find("LinkGoogle");
 		ResetPos(Ogame);
-		int Z = Screen.width/2-25;
+		int googleX = Screen.width/2-25;
 		Rect googleInsetX = Ogame.guiTexture.pixelInset;
-		googleInsetX.x=Z;
+		googleInsetX.x=googleX;
 		Ogame.guiTexture.pixelInset = googleInsetX;
 
 
-		float inX = -Screen.height - Ogame.guiTexture.pixelInset.height;
+		float googleY = -Screen.height - Ogame.guiTexture.pixelInset.height;
 		Rect googleInsetY = Ogame.guiTexture.pixelInset;
-		googleInsetY.y = inX;
+		googleInsetY.y = googleY;
 		Ogame.guiTexture.pixelInset = googleInsetY;
 
 		// # TWITTER
 		Ogame = GameObject.Find("LinkTwitter");
 		ResetPos(Ogame);
-		int iMC = Screen.width/2-50-25-10;
-		Rect Et = Ogame.guiTexture.pixelInset;
-		Et.x=iMC;
-		Ogame.guiTexture.pixelInset = Et;
+		int twitterX = Screen.width/2-50-25-10;
+		Rect twitterInsetX = Ogame.guiTexture.pixelInset;
+		twitterInsetX.x=twitterX;
+		Ogame.guiTexture.pixelInset = twitterInsetX;
 
-		float Ht = -Screen.height - Ogame.guiTexture.pixelInset.height;
-		Rect Ft = Ogame.guiTexture.pixelInset;
-		Ft.y = Ht;
-		Ogame.guiTexture.pixelInset = Ft;
+		float twitterY = -Screen.height - Ogame.guiTexture.pixelInset.height;
+		Rect twitterInsetY = Ogame.guiTexture.pixelInset;
+		twitterInsetY.y = twitterY;
+		Ogame.guiTexture.pixelInset = twitterInsetY;
 
 
 			// #### F.B -----
 			Ogame = GameObject.Find("LinkFB");
 						ResetPos(Ogame);
-						int iMCX = Screen.width/2+25+10;
-						Rect MarkLink = Ogame.guiTexture.pixelInset;
-						MarkLink.x=iMCX;
-						Ogame.guiTexture.pixelInset = MarkLink;
+						int fbX = Screen.width/2+25+10;
+						Rect fbInsetX = Ogame.guiTexture.pixelInset;
+						fbInsetX.x=fbX;
+						Ogame.guiTexture.pixelInset = fbInsetX;
 			
-						float MarkLinkT = -Screen.height - Ogame.guiTexture.pixelInset.height;
-						Rect SMarkLink = Ogame.guiTexture.pixelInset;
-						SMarkLink.y = MarkLinkT;
-						Ogame.guiTexture.pixelInset = SMarkLink;
+						float fbY = -Screen.height - Ogame.guiTexture.pixelInset.height;
+						Rect fbInsetY = Ogame.guiTexture.pixelInset;
+						fbInsetY.y = fbY;
+						Ogame.guiTexture.pixelInset = fbInsetY;
 	 }
 
 
