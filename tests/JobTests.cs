@@ -1,11 +1,11 @@
 using UnityEngine;
 using Xunit;
 
-/// <summary>One test a job of shared/jobs.md, J1 to J22, driven from its scene as a player would.</summary>
+/// <summary>One test a thing the game must do, driven from its scene as a player would.</summary>
 public class JobTests : Play
 {
 	[Fact]
-	public void J01_LevelSelectLaysOutAGrid()
+	public void LevelSelectLaysOutAGrid()
 	{
 		Start("Scene01");
 		float row = (600 - 600 / 3.5f) / 3.5f;
@@ -19,7 +19,7 @@ public class JobTests : Play
 	}
 
 	[Fact]
-	public void J02_ScoresUnlockLevelsAndShowTheAverageStars()
+	public void ScoresUnlockLevelsAndShowTheAverageStars()
 	{
 		Start("Scene01");
 		Assert.Equal("Level01", Texture("S01"));
@@ -38,7 +38,7 @@ public class JobTests : Play
 	}
 
 	[Fact]
-	public void J03_ChoosingAnUnlockedLevelOpensItsIntro()
+	public void ChoosingAnUnlockedLevelOpensItsIntro()
 	{
 		Start("Scene01");
 		Do("tap S02", "wait 0.1");
@@ -57,7 +57,7 @@ public class JobTests : Play
 	static void Intro() => Saved(("WaitSec", 5), ("SceneNX", 3), ("Talk1", "How to do?"), ("Talk2", "It's not simple, is it?"));
 
 	[Fact]
-	public void J04_IntroCountsDownThenLoadsTheLevel()
+	public void IntroCountsDownThenLoadsTheLevel()
 	{
 		Intro();
 		Start("SceneZZ");
@@ -74,7 +74,7 @@ public class JobTests : Play
 	}
 
 	[Fact]
-	public void J05_ContinueSkipsTheIntroOnce()
+	public void ContinueSkipsTheIntroOnce()
 	{
 		Intro();
 		Start("SceneZZ");
@@ -85,7 +85,7 @@ public class JobTests : Play
 	}
 
 	[Fact]
-	public void J06_LevelShowsBestScoreStarsAndClock()
+	public void LevelShowsBestScoreStarsAndClock()
 	{
 		Saved(("ScoreMaxS01", 120), ("StarNMaxS01", 2));
 		Start("Scene02");
@@ -102,7 +102,7 @@ public class JobTests : Play
 	}
 
 	[Fact]
-	public void J07_ControlButtonSwapsCutAndViewMode()
+	public void ControlButtonSwapsCutAndViewMode()
 	{
 		Start("Scene02");
 		Do("tap TControl", "wait 0.1");
@@ -121,7 +121,7 @@ public class JobTests : Play
 	}
 
 	[Fact]
-	public void J08_RopesAreCutOnlyInCutMode()
+	public void RopesAreCutOnlyInCutMode()
 	{
 		Start("Scene02");
 		Do("tap Rope1");
@@ -133,7 +133,7 @@ public class JobTests : Play
 	}
 
 	[Fact]
-	public void J09_BombInTheBinScores()
+	public void BombInTheBinScores()
 	{
 		Start("Scene02");
 		Do("collide Bomb1 BinBNap");
@@ -154,7 +154,7 @@ public class JobTests : Play
 	}
 
 	[Fact]
-	public void J10_RedBombExplodesAndTheLevelIsLost()
+	public void RedBombExplodesAndTheLevelIsLost()
 	{
 		Start("Scene02");
 		Do("collide Bomb2 Plane");
@@ -169,7 +169,7 @@ public class JobTests : Play
 	}
 
 	[Fact]
-	public void J11_AllBombsInTheBinWinAndFadeOut()
+	public void AllBombsInTheBinWinAndFadeOut()
 	{
 		Start("Scene02");
 		Do("wait 5.1", "collide Bomb1 BinBNap", "collide Bomb2 BinBNap");
@@ -187,7 +187,7 @@ public class JobTests : Play
 	}
 
 	[Fact]
-	public void J12_TimeOverClosesTheCurtain()
+	public void TimeOverClosesTheCurtain()
 	{
 		Start("Scene02");
 		Do("collide Bomb1 BinBNap", "wait 61");
@@ -200,7 +200,7 @@ public class JobTests : Play
 	}
 
 	[Fact]
-	public void J13_CompleteScreenAddsTimeBonusAndStars()
+	public void CompleteScreenAddsTimeBonusAndStars()
 	{
 		Finished(45);
 		Start("SceneAA");
@@ -225,7 +225,7 @@ public class JobTests : Play
 	}
 
 	[Fact]
-	public void J14_ReplayOrGoOnToTheNextLevel()
+	public void ReplayOrGoOnToTheNextLevel()
 	{
 		Finished(45);
 		Start("SceneAA");
@@ -239,7 +239,7 @@ public class JobTests : Play
 	}
 
 	[Fact]
-	public void J15_PauseClosesTheCurtainAndLinesUpTheButtons()
+	public void PauseClosesTheCurtainAndLinesUpTheButtons()
 	{
 		Start("Scene02");
 		Corner("TControl", 0, 36);
@@ -262,7 +262,7 @@ public class JobTests : Play
 	}
 
 	[Fact]
-	public void J16_EscapeShowsThePauseButtons()
+	public void EscapeShowsThePauseButtons()
 	{
 		Start("Scene02");
 		Assert.Empty(Engine.Buttons);
@@ -285,7 +285,7 @@ public class JobTests : Play
 	}
 
 	[Fact]
-	public void J17_SoundOffIsKeptAcrossScenes()
+	public void SoundOffIsKeptAcrossScenes()
 	{
 		Start("Scene01");
 		Do("tap TSoundOn", "wait 0.5");
@@ -300,7 +300,7 @@ public class JobTests : Play
 	}
 
 	[Fact]
-	public void J18_ViewModeTurnsAndZoomsTheCamera()
+	public void ViewModeTurnsAndZoomsTheCamera()
 	{
 		Start("Scene02");
 		Do("drag 300", "pinch 200");
@@ -314,7 +314,7 @@ public class JobTests : Play
 	}
 
 	[Fact]
-	public void J19_FlipButtonTurnsTheScreen()
+	public void FlipButtonTurnsTheScreen()
 	{
 		Start("Scene00");
 		Do("tap TFlip", "wait 0.5");
@@ -329,7 +329,7 @@ public class JobTests : Play
 	}
 
 	[Fact]
-	public void J20_ShareLinksSlideInAndOpen()
+	public void ShareLinksSlideInAndOpen()
 	{
 		Start("Scene00");
 		Corner("TellAFriend", 736, 536);
@@ -348,7 +348,7 @@ public class JobTests : Play
 	}
 
 	[Fact]
-	public void J21_TitleTypesItsTextAndMovesOn()
+	public void TitleTypesItsTextAndMovesOn()
 	{
 		Start("Scene00");
 		Do("wait 0.1");
@@ -372,7 +372,7 @@ public class JobTests : Play
 	}
 
 	[Fact]
-	public void J22_SwitchRopeAndSpinnerProps()
+	public void SwitchRopeAndSpinnerProps()
 	{
 		Start("Scene02");
 		Do("wait 0.5");
