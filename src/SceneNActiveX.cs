@@ -49,13 +49,13 @@ public void Start()
     posB.y = 0;
     TxtTalk1.transform.position = posB;
     
-    var rectA = TxtTalk1.pixelOffset;
-    rectA.x = Screen.width / 2;
-    TxtTalk1.pixelOffset = rectA;
+    var offsetA = TxtTalk1.pixelOffset;
+    offsetA.x = Screen.width / 2;
+    TxtTalk1.pixelOffset = offsetA;
     
-    var rectB = TxtTalk1.pixelOffset;
-    rectB.y = Screen.height / 2;
-    TxtTalk1.pixelOffset = rectB;
+    var offsetB = TxtTalk1.pixelOffset;
+    offsetB.y = Screen.height / 2;
+    TxtTalk1.pixelOffset = offsetB;
     
     var posA2 = TxtTalk2.transform.position;
     posA2.x = 0;
@@ -65,14 +65,14 @@ public void Start()
     posB2.y = 0;
     TxtTalk2.transform.position = posB2;
     
-    var rectB2 = TxtTalk2.pixelOffset;
-    rectB2.x = Screen.width / 2;
-    TxtTalk2.pixelOffset = rectB2;
+    var offsetA2 = TxtTalk2.pixelOffset;
+    offsetA2.x = Screen.width / 2;
+    TxtTalk2.pixelOffset = offsetA2;
     
     // Second hint line sits 30 pixels below the first, both centred at half screen width.
-    var rectC2 = TxtTalk2.pixelOffset;
-    rectC2.y = Screen.height / 2 - 30;
-    TxtTalk2.pixelOffset = rectC2;
+    var offsetB2 = TxtTalk2.pixelOffset;
+    offsetB2.y = Screen.height / 2 - 30;
+    TxtTalk2.pixelOffset = offsetB2;
 
 	TxtTalk1.text = PlayerPrefs.GetString("Talk1");
 	TxtTalk2.text = PlayerPrefs.GetString("Talk2");

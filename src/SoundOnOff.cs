@@ -123,12 +123,12 @@ public class SoundOnOff : MonoBehaviour
 	/// <summary>
 	/// Steps the volume by 0.1 every 0.01 s, so a fade takes about ten steps.
 	/// </summary>
-	public IEnumerator SoundVolume(int d)
+	public IEnumerator SoundVolume(int CtrlX)
 	{
 	 
 		float Slide;
 	 
-		if (d==0)
+		if (CtrlX==0)
 		{
 			Slide = 0;
 			audio.Play();
