@@ -87,8 +87,8 @@ public static class Host
 		return null;
 	}
 
-	static Touch Finger(TouchPhase phase, Vector2 at, Vector2 delta, int id = 0) =>
-		new Touch { fingerId = id, phase = phase, position = at, deltaPosition = delta };
+	static Touch Finger(TouchPhase phase, Vector2 at, Vector2 delta) =>
+		new Touch { phase = phase, position = at, deltaPosition = delta };
 
 	static void Touch(params Touch[] touches)
 	{
@@ -105,7 +105,7 @@ public static class Host
 		Vector2 one = Centre - spread, two = Centre + spread;
 		Touch[] Fingers(TouchPhase phase, Vector2 delta) => fingers == 1
 			? new[] { Finger(phase, one, delta) }
-			: new[] { Finger(phase, one, new Vector2(0, 0) - delta), Finger(phase, two, delta, 1) };
+			: new[] { Finger(phase, one, new Vector2(0, 0) - delta), Finger(phase, two, delta) };
 		Touch(Fingers(TouchPhase.Began, default));
 		for (int i = 0; i < steps; i++)
 		{

@@ -35,7 +35,6 @@ namespace UnityEngine
 		public static Touch[] Touches { get; set; } = new Touch[0];
 		public static string KeyDown { get; set; }
 		public static Vector2? GuiClick { get; set; }
-		public static Vector3 Acceleration { get; set; }
 
 		public static void Register(string scene, Action build) => builders[scene] = build;
 
@@ -221,7 +220,6 @@ namespace UnityEngine
 
 	public struct Touch
 	{
-		public int fingerId { get; set; }
 		public TouchPhase phase { get; set; }
 		public Vector2 position { get; set; }
 		public Vector2 deltaPosition { get; set; }
@@ -234,7 +232,7 @@ namespace UnityEngine
 		public static Touch[] touches => (Touch[])current.Clone();
 		public static int touchCount => current.Length;
 		public static Touch GetTouch(int index) => current[index];
-		public static Vector3 acceleration => Engine.Acceleration;
+		public static Vector3 acceleration => Vector3.zero;
 		public static bool GetKeyDown(string name) => key == name;
 	}
 

@@ -126,7 +126,6 @@ namespace UnityEngine
 	public static class Mathf
 	{
 		public static int RoundToInt(float f) => (int)Math.Round(f);
-		public static float Round(float f) => (float)Math.Round(f);
 		public static float Floor(float f) => (float)Math.Floor(f);
 		public static int Max(int a, int b) => Math.Max(a, b);
 		public static float Clamp(float value, float min, float max) => value < min ? min : value > max ? max : value;
